@@ -10,156 +10,156 @@ internal partial class Module
     /// Every helper in this class treats pointers as 32-bit ints and places fields at 4-byte steps,
     /// so all layouts here assume 4-byte pointers.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint strlen(sbyte* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial uint strlen(sbyte* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* memmove(void* p0, void* p1, uint p2);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void* memmove(void* p0, void* p1, uint p2);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void LockitDestroy(std._Lockit* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void LockitDestroy(std._Lockit* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     [System.Runtime.CompilerServices.SpecialName]
-    public static extern unsafe std._Lockit* LockitCreate(std._Lockit* p0, int p1);
+    public static unsafe partial std._Lockit* LockitCreate(std._Lockit* p0, int p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void delete(void* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void delete(void* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void Free(void* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void Free(void* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void IosClear(std.ios_base* p0, int p1, bool p2);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void IosClear(std.ios_base* p0, int p1, bool p2);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void MutexLock(std._Mutex* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void MutexLock(std._Mutex* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void MutexUnlock(std._Mutex* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void MutexUnlock(std._Mutex* p0);
 
     /// <summary>
     /// Every Allocate, Buy and node-allocation helper gets its memory here. Callers turn element
     /// counts into byte counts before calling.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* @new(uint p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void* @new(uint p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void LocinfoDestroy(std._Locinfo* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void LocinfoDestroy(std._Locinfo* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     [System.Runtime.CompilerServices.SpecialName]
-    public static extern unsafe std._Locinfo* LocinfoCreate(std._Locinfo* p0, sbyte* p1);
+    public static unsafe partial std._Locinfo* LocinfoCreate(std._Locinfo* p0, sbyte* p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int __CxxQueryExceptionSize();
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static partial int __CxxQueryExceptionSize();
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int __CxxDetectRethrow(void* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial int __CxxDetectRethrow(void* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool UncaughtException();
+    public static partial bool UncaughtException();
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void StringLengthError(std._String_base* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void StringLengthError(std._String_base* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void FacetRegister(std.locale.facet* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void FacetRegister(std.locale.facet* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     [System.Runtime.CompilerServices.SpecialName]
-    public static extern unsafe bad_cast* BadCastCreate(bad_cast* p0, sbyte* p1);
+    public static unsafe partial bad_cast* BadCastCreate(bad_cast* p0, sbyte* p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std.locale.facet* LocaleGetFacet(std.locale* p0, uint p1);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial std.locale.facet* LocaleGetFacet(std.locale* p0, uint p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void ExceptionDestroy(exception* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void ExceptionDestroy(exception* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void exit(int p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static partial void exit(int p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int rand();
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static partial int rand();
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern double floor(double p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static partial double floor(double p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void StringRangeError(std._String_base* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void StringRangeError(std._String_base* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* memchr(void* p0, int p1, uint p2);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void* memchr(void* p0, int p1, uint p2);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe lconv* localeconv();
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial lconv* localeconv();
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern _Cvtvec _Getcvt();
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static partial _Cvtvec _Getcvt();
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* Malloc(uint p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial void* Malloc(uint p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     [System.Runtime.CompilerServices.SpecialName]
-    public static extern unsafe exception* ExceptionCreate(exception* p0);
+    public static unsafe partial exception* ExceptionCreate(exception* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     [System.Runtime.CompilerServices.SpecialName]
-    public static extern unsafe exception* ExceptionCreate(exception* p0, exception* p1);
+    public static unsafe partial exception* ExceptionCreate(exception* p0, exception* p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint strcspn(sbyte* p0, sbyte* p1);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial uint strcspn(sbyte* p0, sbyte* p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int fclose(_iobuf* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial int fclose(_iobuf* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* fgets(sbyte* p0, int p1, _iobuf* p2);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial sbyte* fgets(sbyte* p0, int p1, _iobuf* p2);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe _iobuf* fopen(sbyte* p0, sbyte* p1);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial _iobuf* fopen(sbyte* p0, sbyte* p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* strcat(sbyte* p0, sbyte* p1);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial sbyte* strcat(sbyte* p0, sbyte* p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe double atof(sbyte* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial double atof(sbyte* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int atoi(sbyte* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial int atoi(sbyte* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int strcmp(sbyte* p0, sbyte* p1);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial int strcmp(sbyte* p0, sbyte* p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int time(int* p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static unsafe partial int time(int* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void srand(uint p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static partial void srand(uint p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int clock();
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static partial int clock();
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern double ceil(double p0);
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static partial double ceil(double p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern uint _mainCRTStartup();
+    [MethodImpl(MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    public static partial uint _mainCRTStartup();
 
     /// <summary>
     /// Placement form: the size is ignored and _Where is returned. Nothing is allocated.
