@@ -17,10 +17,18 @@ internal partial class Module
     [DllImport("libc", EntryPoint = "strcspn")] static extern unsafe nuint LibcStrcspn(sbyte* text, sbyte* reject);
 
     const long HeapSize = 0x40000000;
-    static readonly object heapLock = new object();
-    static long heapTop, heapEnd;
-    static readonly Stack<long>[] freeBlocks = CreateFreeLists();
-    static Stack<long>[] CreateFreeLists() { var lists = new Stack<long>[40]; for (int i = 0; i < lists.Length; i++) lists[i] = new Stack<long>(); return lists; }
+
+    /// <summary>
+    /// The heap's state in a class of its own, so that it is ready before any static field of
+    /// Module, in whichever file, allocates.
+    /// </summary>
+    static class Heap
+    {
+        internal static readonly object Lock = new object();
+        internal static long Top, End;
+        internal static readonly Stack<long>[] FreeBlocks = CreateFreeLists();
+        static Stack<long>[] CreateFreeLists() { var lists = new Stack<long>[40]; for (int i = 0; i < lists.Length; i++) lists[i] = new Stack<long>(); return lists; }
+    }
 
     /// <summary>
     /// Maps one region below 2^31 (read/write, private, anonymous, no reserve, fixed but never
@@ -31,7 +39,7 @@ internal partial class Module
         for (long hint = 0x10000000; hint + HeapSize <= 0x80000000L; hint += 0x08000000)
         {
             nint region = LibcMmap((nint)hint, (nuint)HeapSize, 3, 0x02 | 0x20 | 0x4000 | 0x100000, -1, 0);
-            if (region == (nint)hint) { heapTop = hint; heapEnd = hint + HeapSize; return; }
+            if (region == (nint)hint) { Heap.Top = hint; Heap.End = hint + HeapSize; return; }
         }
         throw new OutOfMemoryException("no memory below 2^31 for the heap");
     }
@@ -42,15 +50,15 @@ internal partial class Module
     /// </summary>
     public static unsafe partial void* @new(uint p0)
     {
-        lock (heapLock)
+        lock (Heap.Lock)
         {
-            if (heapEnd == 0) MapHeap();
+            if (Heap.End == 0) MapHeap();
             int sizeClass = 4;
             while ((1L << sizeClass) < p0 + 8L) sizeClass++;
             long size = 1L << sizeClass;
             long block;
-            if (freeBlocks[sizeClass].Count > 0) block = freeBlocks[sizeClass].Pop();
-            else if (heapTop + size <= heapEnd) { block = heapTop; heapTop += size; }
+            if (Heap.FreeBlocks[sizeClass].Count > 0) block = Heap.FreeBlocks[sizeClass].Pop();
+            else if (Heap.Top + size <= Heap.End) { block = Heap.Top; Heap.Top += size; }
             else throw new OutOfMemoryException("bad allocation");
             new Span<byte>((void*)block, (int)Math.Min(size, int.MaxValue)).Clear();
             *((int*)block) = sizeClass;
@@ -58,7 +66,7 @@ internal partial class Module
         }
     }
 
-    public static unsafe partial void delete(void* p0) { if (p0 == null) return; lock (heapLock) { long block = (long)p0 - 8; freeBlocks[*((int*)block)].Push(block); } }
+    public static unsafe partial void delete(void* p0) { if (p0 == null) return; lock (Heap.Lock) { long block = (long)p0 - 8; Heap.FreeBlocks[*((int*)block)].Push(block); } }
 
     public static unsafe partial void* Malloc(uint p0) { return @new(p0); }
 
@@ -214,7 +222,7 @@ internal partial class Module
     }
 
     /// <summary>Pads the text to the width at +20 with the fill, writes it by aaf and resets the width.</summary>
-    static unsafe std.f* Insert(std.f* _Ostr, string text)
+    public static unsafe std.f* WriteText(std.f* _Ostr, string text)
     {
         for (int pad = IosWidth((std.ios_base*)_Ostr) - text.Length; pad > 0; pad--) aaf(_Ostr, IosFill((std.ah*)_Ostr));
         foreach (char c in text) aaf(_Ostr, (sbyte)c);
@@ -222,12 +230,21 @@ internal partial class Module
         return _Ostr;
     }
 
-    public static unsafe std.f* WriteText(std.f* _Ostr, sbyte* _Val) { return Insert(_Ostr, Marshal.PtrToStringUTF8((nint)_Val)); }
+    public static unsafe std.f* WriteText(std.f* _Ostr, sbyte* _Val) { return WriteText(_Ostr, Marshal.PtrToStringUTF8((nint)_Val)); }
 
-    public static unsafe std.f* WriteInt(std.f* _Ostr, int _Val) { return Insert(_Ostr, _Val.ToString(CultureInfo.InvariantCulture)); }
+    public static unsafe std.f* WriteInt(std.f* _Ostr, int _Val) { return WriteText(_Ostr, _Val.ToString(CultureInfo.InvariantCulture)); }
 
     /// <summary>Shortest form at the precision at +12, as %g gives it.</summary>
-    public static unsafe std.f* WriteDouble(std.f* _Ostr, double _Val) { return Insert(_Ostr, _Val.ToString("G" + IosPrecision((std.ios_base*)_Ostr), CultureInfo.InvariantCulture)); }
+    public static unsafe std.f* WriteDouble(std.f* _Ostr, double _Val) { return WriteText(_Ostr, _Val.ToString("G" + IosPrecision((std.ios_base*)_Ostr), CultureInfo.InvariantCulture)); }
+
+    /// <summary>An arena copy of the text with its terminator, as the C++ program's string literals are.</summary>
+    public static unsafe sbyte* CopyText(string text)
+    {
+        byte[] bytes = Encoding.UTF8.GetBytes(text);
+        sbyte* copy = (sbyte*)@new((uint)bytes.Length + 1u);
+        Marshal.Copy(bytes, 0, (nint)copy, bytes.Length);
+        return copy;
+    }
 
     static string[] arguments = new string[0];
 
@@ -238,13 +255,7 @@ internal partial class Module
     {
         int argc = arguments.Length + 1;
         sbyte** argv = (sbyte**)@new((uint)(argc * 4));
-        for (int i = 0; i < argc; i++)
-        {
-            byte[] text = Encoding.UTF8.GetBytes(i == 0 ? "Program" : arguments[i - 1]);
-            sbyte* copy = (sbyte*)@new((uint)text.Length + 1u);
-            Marshal.Copy(text, 0, (nint)copy, text.Length);
-            *((int*)((int)argv + 4 * i)) = (int)copy;
-        }
+        for (int i = 0; i < argc; i++) *((int*)((int)argv + 4 * i)) = (int)CopyText(i == 0 ? "Program" : arguments[i - 1]);
         uint code = (uint)main(argc, argv);
         Console.Out.Flush();
         return code;

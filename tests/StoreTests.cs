@@ -1,67 +1,49 @@
+using System.IO;
 using System.Linq;
 using Xunit;
 
 public unsafe class StoreTests
 {
-    /// <summary>
-    /// Builds a store as the parser does: each constraint added, its record filled (entries,
-    /// coefficient sum, flags), its goal set, then the tables sized. Terms are coefficient, literal.
-    /// </summary>
-    static PBConst* Store(int varNum, params (string op, int goal, int[] terms)[] constraints)
+    /// <summary>Builds a store through the parser from the lines of an OPB file.</summary>
+    internal static PBConst* Store(params string[] lines)
     {
+        string path = Path.GetTempFileName();
+        File.WriteAllLines(path, lines);
         PBConst* pb = (PBConst*)Module.@new(144u);
-        foreach (var (op, goal, terms) in constraints)
-        {
-            Module.PBConstAddConstraint(pb);
-            PB_CONSTRAINT* constraint = Module.ConstraintVectorBack((std.dr*)((int)pb + 16));
-            std.cx* entries = (std.cx*)((int)constraint + 56);
-            Module.EntryVectorBuy(entries, (uint)terms.Length / 2u);
-            int sum = 0;
-            for (int i = 0; i < terms.Length; i += 2)
-            {
-                int entry = *((int*)((int)entries + 8));
-                Module.EntryInit((PB_ENTRY_CONSTRAINT*)entry);
-                *((int*)entry) = terms[i + 1]; *((int*)(entry + 4)) = terms[i];
-                *((int*)((int)entries + 8)) = entry + 12;
-                sum += terms[i];
-            }
-            *((int*)((int)constraint + 16)) = sum;
-            *((byte*)((int)constraint + 20)) = (byte)(op != "<=" ? 1 : 0);
-            *((byte*)((int)constraint + 21)) = (byte)(op != ">=" ? 1 : 0);
-            Module.PBConstSetGoal(pb, constraint, goal);
-        }
-        Module.PBConstSetVarCount(pb, varNum);
+        Assert.Equal(0, Module.ParserRead(Module.ParserInit((Parser*)Module.@new(16u)), pb, Module.CopyText(path)));
+        File.Delete(path);
         return pb;
     }
 
     /// <summary>Makes each literal true in the table at +36 and refreshes every constraint.</summary>
     static void Set(PBConst* pb, params int[] literals)
     {
-        foreach (int lit in literals) *Module.BoolVectorAt((std.an*)((int)pb + 36), (uint)(lit + 3)) = true;
+        std.an* table = (std.an*)((int)pb + 36);
+        foreach (int lit in literals) *Module.BoolVectorAt(table, (uint)(lit + (int)(Module.BoolVectorSize(table) - 1u) / 2)) = true;
         Module.PBConstRefresh(pb, -1);
     }
 
     static int[] Ints(std.p* vector) => Enumerable.Range(0, (int)Module.IntVectorSize(vector)).Select(i => *Module.IntVectorAt(vector, (uint)i)).ToArray();
 
-    static readonly int[] ThreeOnes = { 1, 1, 1, 2, 1, 3 };
+    const string ThreeOnes = "+1 x1 +1 x2 +1 x3 >= 2 ;";
 
     [Fact]
     public void AtLeastConstraintIsOpenForcesViolatedOrSatisfied()
     {
-        PBConst* open = Store(3, (">=", 2, ThreeOnes));
+        PBConst* open = Store(ThreeOnes);
         Set(open);
         Assert.Equal(1, Module.PBConstCheck(open, 0, true));
 
-        PBConst* forcing = Store(3, (">=", 2, ThreeOnes));
+        PBConst* forcing = Store(ThreeOnes);
         Set(forcing, -1);
         Assert.Equal(2, Module.PBConstCheck(forcing, 0, true));
         Assert.Equal(new[] { 2, 3 }, Ints(Module.PBConstQueue(forcing)));
 
-        PBConst* violated = Store(3, (">=", 2, ThreeOnes));
+        PBConst* violated = Store(ThreeOnes);
         Set(violated, -1, -2);
         Assert.Equal(0, Module.PBConstCheck(violated, 0, true));
 
-        PBConst* satisfied = Store(3, (">=", 2, ThreeOnes));
+        PBConst* satisfied = Store(ThreeOnes);
         Set(satisfied, 1, 3);
         Assert.Equal(3, Module.PBConstCheck(satisfied, 0, true));
         Assert.Equal(0, Module.PBConstStatus(satisfied));
@@ -70,13 +52,13 @@ public unsafe class StoreTests
     [Fact]
     public void AtMostConstraintIsViolatedOrForcesALiteralFalse()
     {
-        int[] terms = { 2, 1, 1, 2 };
-        PBConst* forcing = Store(3, ("<=", 2, terms));
+        const string terms = "+2 x1 +1 x2 <= 2 ;";
+        PBConst* forcing = Store(terms);
         Set(forcing, 2);
         Assert.Equal(2, Module.PBConstCheck(forcing, 0, true));
         Assert.Equal(new[] { -1 }, Ints(Module.PBConstQueue(forcing)));
 
-        PBConst* violated = Store(3, ("<=", 2, terms));
+        PBConst* violated = Store(terms);
         Set(violated, 1, 2);
         Assert.Equal(0, Module.PBConstCheck(violated, 0, true));
     }
@@ -84,17 +66,17 @@ public unsafe class StoreTests
     [Fact]
     public void EqualityConstraintHoldsBothBounds()
     {
-        int[] terms = { 1, 1, 1, 2 };
-        PBConst* forcing = Store(3, ("=", 1, terms));
+        const string terms = "+1 x1 +1 x2 = 1 ;";
+        PBConst* forcing = Store(terms);
         Set(forcing, 1);
         Assert.Equal(2, Module.PBConstCheck(forcing, 0, true));
         Assert.Equal(new[] { -2 }, Ints(Module.PBConstQueue(forcing)));
 
-        PBConst* tooMany = Store(3, ("=", 1, terms));
+        PBConst* tooMany = Store(terms);
         Set(tooMany, 1, 2);
         Assert.Equal(0, Module.PBConstCheck(tooMany, 0, true));
 
-        PBConst* tooFew = Store(3, ("=", 1, terms));
+        PBConst* tooFew = Store(terms);
         Set(tooFew, -1, -2);
         Assert.Equal(0, Module.PBConstCheck(tooFew, 0, true));
     }
@@ -102,7 +84,7 @@ public unsafe class StoreTests
     [Fact]
     public void ListsHoldTheViolatingLiteralsOnlyWhenAskedToFill()
     {
-        PBConst* pb = Store(3, (">=", 2, ThreeOnes), ("<=", 1, new[] { 1, 1, 1, 2, 1, 3 }));
+        PBConst* pb = Store(ThreeOnes, "+1 x1 +1 x2 +1 x3 <= 1 ;");
         Set(pb, -1, -2, 3);
         Assert.Equal(0, Module.PBConstCheck(pb, 0, true));
         Assert.Equal(0u, Module.IntVectorVectorSize(Module.PBConstLists(pb)));
@@ -121,7 +103,7 @@ public unsafe class StoreTests
     [Fact]
     public void CheckFoldsAllConstraintsAndStatusCountsTheUnsatisfied()
     {
-        PBConst* pb = Store(3, (">=", 1, new[] { 1, 1 }), (">=", 1, new[] { 1, 2, 1, 3 }), ("<=", 1, new[] { 1, -3 }));
+        PBConst* pb = Store("+1 x1 >= 1 ;", "+1 x2 +1 x3 >= 1 ;", "+1 ~x3 <= 1 ;");
         Set(pb);
         Assert.Equal(2, Module.PBConstCheck(pb, -1, true));
         Assert.Equal(2, Module.PBConstStatus(pb));
@@ -132,7 +114,7 @@ public unsafe class StoreTests
         Assert.Equal(3, Module.PBConstCheck(pb, -1, true));
         Assert.Equal(0, Module.PBConstStatus(pb));
 
-        PBConst* conflict = Store(3, (">=", 1, new[] { 1, 1 }), (">=", 2, new[] { 1, 2 }));
+        PBConst* conflict = Store("+1 x1 >= 1 ;", "+1 x2 >= 2 ;");
         Set(conflict);
         Assert.Equal(0, Module.PBConstCheck(conflict, -1, true));
     }
@@ -140,7 +122,7 @@ public unsafe class StoreTests
     [Fact]
     public void MovedObjectiveGoalIsReportedViolated()
     {
-        PBConst* pb = Store(3, ("<=", 3, new[] { 2, 1, 1, 2 }));
+        PBConst* pb = Store("min: +2 x1 +1 x2 ;");
         Set(pb, 1, 2);
         Assert.Equal(3, Module.PBConstCheck(pb, 0, true));
         Assert.True(Module.PBConstMoveGoal(pb, 0));
