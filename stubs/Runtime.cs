@@ -234,8 +234,8 @@ internal partial class Module
 
     public static unsafe std.f* WriteInt(std.f* _Ostr, int _Val) { return WriteText(_Ostr, _Val.ToString(CultureInfo.InvariantCulture)); }
 
-    /// <summary>Shortest form at the precision at +12, as %g gives it.</summary>
-    public static unsafe std.f* WriteDouble(std.f* _Ostr, double _Val) { return WriteText(_Ostr, _Val.ToString("G" + IosPrecision((std.ios_base*)_Ostr), CultureInfo.InvariantCulture)); }
+    /// <summary>Shortest form at the precision at +12, as %g gives it (1e+06).</summary>
+    public static unsafe std.f* WriteDouble(std.f* _Ostr, double _Val) { return WriteText(_Ostr, _Val.ToString("G" + IosPrecision((std.ios_base*)_Ostr), CultureInfo.InvariantCulture).Replace('E', 'e')); }
 
     /// <summary>An arena copy of the text with its terminator, as the C++ program's string literals are.</summary>
     public static unsafe sbyte* CopyText(string text)
