@@ -49,8 +49,7 @@ internal partial class Module
         bool maximize = strcmp(token, MaxWord) == 0, objective = maximize || strcmp(token, MinWord) == 0;
         if (objective) ParserToken(&cursor, token);
         PBConstAddConstraint(pb);
-        int index = *((int*)((int)pb + 32)) - 1;
-        PB_CONSTRAINT* constraint = ConstraintVectorAt((std.dr*)((int)pb + 16), (uint)index);
+        PB_CONSTRAINT* constraint = ConstraintVectorBack((std.dr*)((int)pb + 16));
         std.cx* entries = (std.cx*)((int)constraint + 56);
         int sum = 0, moved = 0;
         while (ParserIsNumber(token))
@@ -72,7 +71,7 @@ internal partial class Module
         *((int*)((int)constraint + 16)) = sum;
         bool atLeast = maximize, atMost = objective && !maximize;
         int goal = maximize ? 0 : sum;
-        if (objective) { *((int*)self) = index; *((int*)((int)self + 4)) = moved; *((int*)((int)self + 8)) = maximize ? 1 : 0; }
+        if (objective) { *((int*)self) = *((int*)((int)pb + 32)) - 1; *((int*)((int)self + 4)) = moved; *((int*)((int)self + 8)) = maximize ? 1 : 0; }
         else
         {
             bool isAtLeast = strcmp(token, AtLeastWord) == 0, isAtMost = strcmp(token, AtMostWord) == 0;
@@ -147,7 +146,7 @@ internal partial class Module
         int level = DecideVLevel(decide);
         *IntVectorAt((std.p*)var, (uint)Math.Abs(lit)) = lit > 0 ? 1 : 0;
         *UIntVectorAt((std.aj*)((int)var + 96), (uint)Math.Abs(lit)) = (uint)level;
-        *BoolVectorAt((std.an*)((int)pb + 36), (uint)(lit + PBConstVarNum(pb))) = true;
+        *PBConstLiteral(pb, lit) = true;
         IntVectorAppend(IntVectorVectorAt((std.ap*)decide, (uint)level), lit);
         PBConstUpdate(pb, lit);
     }
@@ -162,7 +161,7 @@ internal partial class Module
         {
             int lit = *IntVectorAt(assigned, i);
             *IntVectorAt((std.p*)var, (uint)Math.Abs(lit)) = -1;
-            *BoolVectorAt((std.an*)((int)pb + 36), (uint)(lit + PBConstVarNum(pb))) = false;
+            *PBConstLiteral(pb, lit) = false;
             PBConstUpdate(pb, lit);
         }
         IntVectorClear(assigned);
@@ -236,7 +235,7 @@ internal partial class Module
     static unsafe bool PBConstAssigned(PBConst* pb, int PBid)
     {
         std.cx* entries = (std.cx*)((int)ConstraintVectorAt((std.dr*)((int)pb + 16), (uint)PBid) + 56);
-        for (uint e = 0u; e < EntryVectorSize(entries); e++) { int lit = *((int*)EntryVectorAt(entries, e)); if (!PBConstLiteralTrue(pb, lit) && !PBConstLiteralTrue(pb, -lit)) return false; }
+        for (uint e = 0u; e < EntryVectorSize(entries); e++) { int lit = *((int*)EntryVectorAt(entries, e)); if (!*PBConstLiteral(pb, lit) && !*PBConstLiteral(pb, -lit)) return false; }
         return true;
     }
 

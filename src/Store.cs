@@ -6,10 +6,10 @@ internal partial class Module
     static unsafe int PBConstVarNum(PBConst* self) { return ((int)BoolVectorSize((std.an*)((int)self + 36)) - 1) / 2; }
 
     /// <summary>
-    /// True when literal lit is true: slot lit + VarNum of the table at +36. A literal is false
+    /// Slot lit + VarNum of the table at +36, true when literal lit is true. A literal is false
     /// when its negation is true.
     /// </summary>
-    static unsafe bool PBConstLiteralTrue(PBConst* self, int lit) { return *BoolVectorAt((std.an*)((int)self + 36), (uint)(lit + PBConstVarNum(self))); }
+    static unsafe bool* PBConstLiteral(PBConst* self, int lit) { return BoolVectorAt((std.an*)((int)self + 36), (uint)(lit + PBConstVarNum(self))); }
 
     /// <summary>
     /// Recomputes the sums of one constraint: +8 the coefficients of its true literals, +12 those
@@ -23,8 +23,8 @@ internal partial class Module
         {
             PB_ENTRY_CONSTRAINT* entry = EntryVectorAt(entries, i);
             int lit = *((int*)entry), coefficient = *((int*)((int)entry + 4));
-            if (PBConstLiteralTrue(self, lit)) trueSum = trueSum + coefficient;
-            if (!PBConstLiteralTrue(self, -lit)) openSum = openSum + coefficient;
+            if (*PBConstLiteral(self, lit)) trueSum = trueSum + coefficient;
+            if (!*PBConstLiteral(self, -lit)) openSum = openSum + coefficient;
         }
         *((int*)((int)pbconstraint + 8)) = trueSum;
         *((int*)((int)pbconstraint + 12)) = openSum;
@@ -71,7 +71,7 @@ internal partial class Module
                 for (uint i = 0u; i < count; i++)
                 {
                     int lit = *((int*)EntryVectorAt(entries, i));
-                    if (PBConstLiteralTrue(self, violatedBelow ? -lit : lit)) IntVectorAppend(IntVectorVectorAt(lists, size), lit);
+                    if (*PBConstLiteral(self, violatedBelow ? -lit : lit)) IntVectorAppend(IntVectorVectorAt(lists, size), lit);
                 }
             }
             return 0;
@@ -81,7 +81,7 @@ internal partial class Module
         {
             PB_ENTRY_CONSTRAINT* entry = EntryVectorAt(entries, i);
             int lit = *((int*)entry), coefficient = *((int*)((int)entry + 4));
-            if (PBConstLiteralTrue(self, lit) || PBConstLiteralTrue(self, -lit)) continue;
+            if (*PBConstLiteral(self, lit) || *PBConstLiteral(self, -lit)) continue;
             if (atLeast && openSum - goal < coefficient) { IntVectorAppend(PBConstQueue(self), lit); forced = true; }
             else if (atMost && goal < trueSum + coefficient) { IntVectorAppend(PBConstQueue(self), -lit); forced = true; }
         }
