@@ -231,7 +231,7 @@ internal partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool IosFail(std.ios_base* self) { return (*((int*)((int)self + 4)) & 6) != 0; }
 
-    public static unsafe int IosPrecision(std.ios_base* self) { return (*((int*)((int)self + 12))); }
+    public static unsafe int IosPrecision(std.ios_base* self) { return (*((int*)((int)self + 16))); }
 
     public static unsafe int IosWidth(std.ios_base* self) { return (*((int*)((int)self + 20))); }
 

@@ -193,7 +193,7 @@ internal partial class Module
     public static partial bool UncaughtException() { return false; }
 
     /// <summary>
-    /// std::cout: state +4, precision +12 (6), width +20, stream buffer +40, tie +44, fill +48
+    /// std::cout: state +4, precision +16 (6), width +20, stream buffer +40, tie +44, fill +48
     /// (a space). Its stream buffer writes to Console.Out.
     /// </summary>
     public static readonly unsafe std.f* cout = CreateCout();
@@ -201,7 +201,7 @@ internal partial class Module
     static unsafe std.f* CreateCout()
     {
         std.f* stream = (std.f*)@new(52u);
-        *((int*)((int)stream + 12)) = 6;
+        *((int*)((int)stream + 16)) = 6;
         *((int*)((int)stream + 40)) = (int)@new(8u);
         *((sbyte*)((int)stream + 48)) = 32;
         return stream;
@@ -234,7 +234,7 @@ internal partial class Module
 
     public static unsafe std.f* WriteInt(std.f* _Ostr, int _Val) { return WriteText(_Ostr, _Val.ToString(CultureInfo.InvariantCulture)); }
 
-    /// <summary>Shortest form at the precision at +12, as %g gives it (1e+06).</summary>
+    /// <summary>Shortest form at the precision at +16, as %g gives it (1e+06).</summary>
     public static unsafe std.f* WriteDouble(std.f* _Ostr, double _Val) { return WriteText(_Ostr, _Val.ToString("G" + IosPrecision((std.ios_base*)_Ostr), CultureInfo.InvariantCulture).Replace('E', 'e')); }
 
     /// <summary>An arena copy of the text with its terminator, as the C++ program's string literals are.</summary>

@@ -55,14 +55,14 @@ public unsafe class HelperTests
     }
 
     [Fact]
-    public void WriteEndLineWritesANewlineOnCout()
+    public void CoutWritesDoublesAtItsPrecisionAndEndsTheLine()
     {
         TextWriter saved = Console.Out;
         StringWriter captured = new StringWriter();
         Console.SetOut(captured);
-        try { Module.WriteEndLine(Module.cout); }
+        try { Module.WriteEndLine(Module.WriteDouble(Module.cout, 1234567.0)); }
         finally { Console.SetOut(saved); }
-        Assert.Equal("\n", captured.ToString());
+        Assert.Equal("1.23457e+06\n", captured.ToString());
         Assert.True(Module.IosGood((std.ios_base*)Module.cout));
     }
 }
