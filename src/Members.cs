@@ -8,20 +8,20 @@ internal partial class Module
     /// </summary>
     public static bool InitDecTo0;
 
-    public static unsafe void yq(int impl) { *((int*)(impl + 4)) = *((int*)(impl + 4)) + 1; }
+    public static unsafe void LocaleImplIncref(int impl) { *((int*)(impl + 4)) = *((int*)(impl + 4)) + 1; }
 
     /// <summary>
     /// ostream put under a sentry: the tie is flushed first, and a stream that is not good or a
     /// failed write sets bit 4.
     /// </summary>
-    public static unsafe std.f* aaf(std.f* _Ostr, sbyte _Ch)
+    public static unsafe std.f* StreamPut(std.f* _Ostr, sbyte _Ch)
     {
         std.ai* buffer = IosRdbuf((std.ah*)_Ostr);
         std.af* sentry = (std.af*)@new(8u);
         SentryBaseInit(sentry, buffer);
         if (buffer != null) StreamBufLock(buffer);
         std.f* tie = IosTie((std.ah*)_Ostr);
-        if (IosGood((std.ios_base*)_Ostr) && tie != null && tie != _Ostr) aag(tie);
+        if (IosGood((std.ios_base*)_Ostr) && tie != null && tie != _Ostr) StreamFlush(tie);
         *((byte*)sentry) = (byte)(IosGood((std.ios_base*)_Ostr) ? 1 : 0);
         if (!SentryBaseOk(sentry) || StreamBufPutChar(buffer, _Ch) == EndOfFile()) IosSetState((std.ah*)_Ostr, 4, false);
         if (buffer != null) StreamBufUnlock(buffer);
@@ -32,16 +32,16 @@ internal partial class Module
     /// <summary>
     /// ostream flush: syncs the stream buffer, and a failed sync sets bit 4.
     /// </summary>
-    public static unsafe std.f* aag(std.f* _Ostr) { std.ai* buffer = IosRdbuf((std.ah*)_Ostr); if (buffer != null && StreamBufSync(buffer) == -1) IosSetState((std.ah*)_Ostr, 4, false); return _Ostr; }
+    public static unsafe std.f* StreamFlush(std.f* _Ostr) { std.ai* buffer = IosRdbuf((std.ah*)_Ostr); if (buffer != null && StreamBufSync(buffer) == -1) IosSetState((std.ah*)_Ostr, 4, false); return _Ostr; }
 
     /// <summary>
     /// Writes one char, padded on the left with the fill at +48 up to the width at +20, which is
     /// then reset to 0.
     /// </summary>
-    public static unsafe std.f* ahj(std.f* _Ostr, sbyte _Ch)
+    public static unsafe std.f* WriteChar(std.f* _Ostr, sbyte _Ch)
     {
-        for (int pad = IosWidth((std.ios_base*)_Ostr) - 1; pad > 0; pad--) aaf(_Ostr, IosFill((std.ah*)_Ostr));
-        aaf(_Ostr, _Ch);
+        for (int pad = IosWidth((std.ios_base*)_Ostr) - 1; pad > 0; pad--) StreamPut(_Ostr, IosFill((std.ah*)_Ostr));
+        StreamPut(_Ostr, _Ch);
         IosWidth((std.ios_base*)_Ostr, 0);
         return _Ostr;
     }
@@ -50,18 +50,18 @@ internal partial class Module
     /// Assigns _Count chars of _Right from _Roff (fewer when the string ends first). An _Roff past
     /// the end is a range error.
     /// </summary>
-    public static unsafe std.b* abm(std.b* self, std.b* _Right, uint _Roff, uint _Count)
+    public static unsafe std.b* StringAssign(std.b* self, std.b* _Right, uint _Roff, uint _Count)
     {
         uint size = StringSize(_Right);
         if (size < _Roff) StringRangeError((std._String_base*)self);
-        return abm(self, StringCStr(_Right) + _Roff, Math.Min(_Count, size - _Roff));
+        return StringAssign(self, StringCStr(_Right) + _Roff, Math.Min(_Count, size - _Roff));
     }
 
     /// <summary>
     /// Assigns _Count chars from _Ptr. Up to capacity 15 the text stays inline at +4; above it a
     /// heap buffer of capacity (_Count | 15) takes its place, and _Ptr may lie inside the old text.
     /// </summary>
-    public static unsafe std.b* abm(std.b* self, sbyte* _Ptr, uint _Count)
+    public static unsafe std.b* StringAssign(std.b* self, sbyte* _Ptr, uint _Count)
     {
         if (StringMaxSize(self) < _Count) StringLengthError((std._String_base*)self);
         uint capacity = (uint)(*((int*)((int)self + 24)));

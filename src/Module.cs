@@ -215,10 +215,10 @@ internal partial class Module
     public static unsafe std.locale.id* LocaleIdInit(std.locale.id* self, uint _Val) { *((int*)self) = ((int)_Val); return self; }
 
     /// <summary>
-    /// The impl pointer is shared rather than copied, and yq runs on it after the store.
+    /// The impl pointer is shared rather than copied, and LocaleImplIncref runs on it after the store.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.locale* LocaleCopy(std.locale* self, std.locale* _Right) { int impl = *((int*)_Right); *((int*)self) = impl; yq(impl); return self; }
+    public static unsafe std.locale* LocaleCopy(std.locale* self, std.locale* _Right) { int impl = *((int*)_Right); *((int*)self) = impl; LocaleImplIncref(impl); return self; }
 
     public static unsafe int IosState(std.ios_base* self) { return (*((int*)((int)self + 4))); }
 
@@ -241,9 +241,9 @@ internal partial class Module
     public static unsafe int IosWidth(std.ios_base* self, int _Newwidth) { int oldWidth = *((int*)((int)self + 20)); *((int*)((int)self + 20)) = _Newwidth; return oldWidth; }
 
     /// <summary>
-    /// aaf then aag run on the same stream, and the stream is returned for chaining.
+    /// StreamPut then StreamFlush run on the same stream, and the stream is returned for chaining.
     /// </summary>
-    public static unsafe std.f* WriteEndLine(std.f* _Ostr) { aaf(_Ostr, 10); aag(_Ostr); return _Ostr; }
+    public static unsafe std.f* WriteEndLine(std.f* _Ostr) { StreamPut(_Ostr, 10); StreamFlush(_Ostr); return _Ostr; }
 
     public static unsafe void DecideMAdd(Decide_M* self, int @var, int sign) { }
 
@@ -255,17 +255,17 @@ internal partial class Module
 
     /// <summary>
     /// Puts the string into the empty state first: capacity 15 (inline buffer), size 0 and a zero
-    /// first byte. The object is then a valid empty string before abm copies _Right into it.
+    /// first byte. The object is then a valid empty string before StringAssign copies _Right into it.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.b* StringInit(std.b* self, std.b* _Right) { *((int*)((int)self + 24)) = 15; *((int*)((int)self + 20)) = 0; *(((sbyte*)((int)self + 4))) = 0; abm(self, _Right, 0u, uint.MaxValue); return self; }
+    public static unsafe std.b* StringInit(std.b* self, std.b* _Right) { *((int*)((int)self + 24)) = 15; *((int*)((int)self + 20)) = 0; *(((sbyte*)((int)self + 4))) = 0; StringAssign(self, _Right, 0u, uint.MaxValue); return self; }
 
     /// <summary>
     /// The same empty-state setup, followed by the text of _Ptr. _Ptr must be a zero-terminated
     /// string, since strlen reads up to the terminator.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.b* StringInit(std.b* self, sbyte* _Ptr) { *((int*)((int)self + 24)) = 15; *((int*)((int)self + 20)) = 0; *(((sbyte*)((int)self + 4))) = 0; uint length = strlen(_Ptr); abm(self, _Ptr, length); return self; }
+    public static unsafe std.b* StringInit(std.b* self, sbyte* _Ptr) { *((int*)((int)self + 24)) = 15; *((int*)((int)self + 20)) = 0; *(((sbyte*)((int)self + 4))) = 0; uint length = strlen(_Ptr); StringAssign(self, _Ptr, length); return self; }
 
     /// <summary>
     /// A capacity of 16 or more means +4 holds a heap pointer to delete. A capacity of 15 means the
@@ -375,7 +375,7 @@ internal partial class Module
     /// </summary>
     public static unsafe void MapPairDestroy(std.at* self) { std.at* vector = ((std.at*)((int)self + 4)); uint buffer = ((uint)(*((int*)((int)vector + 4)))); if (buffer != 0u) delete((void*)buffer); *((int*)((int)vector + 4)) = 0; *((int*)((int)vector + 8)) = 0; *((int*)((int)vector + 12)) = 0; }
 
-    public static unsafe std.b* StringAssign(std.b* self, sbyte* _Ptr) { uint length = strlen(_Ptr); return abm(self, _Ptr, length); }
+    public static unsafe std.b* StringAssign(std.b* self, sbyte* _Ptr) { uint length = strlen(_Ptr); return StringAssign(self, _Ptr, length); }
 
     /// <summary>
     /// The same capacity test chooses the text address. Capacity 15 gives the inline bytes at +4.
@@ -726,7 +726,7 @@ internal partial class Module
       sbyte* text = (sbyte*)(*((int*)((int)self + 8)));
       *((int*)((int)result + 24)) = 15; *((int*)((int)result + 20)) = 0; *(((sbyte*)((int)result + 4))) = 0;
       uint length = strlen(text);
-      abm(result, text, length);
+      StringAssign(result, text, length);
       return (result);
     }
 
@@ -738,7 +738,7 @@ internal partial class Module
       sbyte* text = (sbyte*)(*((int*)((int)self + 16)));
       *((int*)((int)result + 24)) = 15; *((int*)((int)result + 20)) = 0; *(((sbyte*)((int)result + 4))) = 0;
       uint length = strlen(text);
-      abm(result, text, length);
+      StringAssign(result, text, length);
       return (result);
     }
 
@@ -750,7 +750,7 @@ internal partial class Module
       sbyte* text = (sbyte*)(*((int*)((int)self + 20)));
       *((int*)((int)result + 24)) = 15; *((int*)((int)result + 20)) = 0; *(((sbyte*)((int)result + 4))) = 0;
       uint length = strlen(text);
-      abm(result, text, length);
+      StringAssign(result, text, length);
       return (result);
     }
 
@@ -1381,7 +1381,7 @@ internal partial class Module
 
     public static unsafe uint EntryAllocatorMaxSize(std.db* self) { return (357913941u); }
 
-    public static unsafe std.f* WriteUnsignedChar(std.f* _Ostr, byte _Ch) { return (ahj(_Ostr, (sbyte)(_Ch))); }
+    public static unsafe std.f* WriteUnsignedChar(std.f* _Ostr, byte _Ch) { return (WriteChar(_Ostr, (sbyte)(_Ch))); }
 
     public static unsafe PB_ENTRY_CONSTRAINT* EntryVectorCopy(std.cx* self, std.dc _First, std.dc _Last, PB_ENTRY_CONSTRAINT* _Ptr) { return (UninitializedCopy(_First, _Last, _Ptr, (std.db*)self)); }
 

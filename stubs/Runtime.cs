@@ -221,11 +221,11 @@ internal partial class Module
         catch (IOException) { return -1; }
     }
 
-    /// <summary>Pads the text to the width at +20 with the fill, writes it by aaf and resets the width.</summary>
+    /// <summary>Pads the text to the width at +20 with the fill, writes it by StreamPut and resets the width.</summary>
     public static unsafe std.f* WriteText(std.f* _Ostr, string text)
     {
-        for (int pad = IosWidth((std.ios_base*)_Ostr) - text.Length; pad > 0; pad--) aaf(_Ostr, IosFill((std.ah*)_Ostr));
-        foreach (char c in text) aaf(_Ostr, (sbyte)c);
+        for (int pad = IosWidth((std.ios_base*)_Ostr) - text.Length; pad > 0; pad--) StreamPut(_Ostr, IosFill((std.ah*)_Ostr));
+        foreach (char c in text) StreamPut(_Ostr, (sbyte)c);
         IosWidth((std.ios_base*)_Ostr, 0);
         return _Ostr;
     }
