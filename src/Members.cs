@@ -135,19 +135,19 @@ internal partial class Module
     /// </summary>
     static unsafe int CopyRecords(int _First, int _Last, void* _Dest) { memmove(_Dest, (void*)_First, (uint)(_Last - _First)); return (int)_Dest + (_Last - _First); }
 
-    public static unsafe uint* aiu(std.g _First, std.g _Last, uint* _Dest, std.k* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004) { return (uint*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
+    public static unsafe uint* UninitializedCopy(std.g _First, std.g _Last, uint* _Dest, std.k* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004) { return (uint*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
 
-    public static unsafe int* aiu(std.bi _First, std.bi _Last, int* _Dest, std.bb* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004) { return (int*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
+    public static unsafe int* UninitializedCopy(std.bi _First, std.bi _Last, int* _Dest, std.bb* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004) { return (int*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
 
-    public static unsafe PB_ENTRY_CONSTRAINT* aiu(std.dc _First, std.dc _Last, PB_ENTRY_CONSTRAINT* _Dest, std.db* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004) { return (PB_ENTRY_CONSTRAINT*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
+    public static unsafe PB_ENTRY_CONSTRAINT* UninitializedCopy(std.dc _First, std.dc _Last, PB_ENTRY_CONSTRAINT* _Dest, std.db* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004) { return (PB_ENTRY_CONSTRAINT*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
 
-    public static unsafe PB_VAR_IDX* aiu(std.dd _First, std.dd _Last, PB_VAR_IDX* _Dest, std.cz* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004) { return (PB_VAR_IDX*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
+    public static unsafe PB_VAR_IDX* UninitializedCopy(std.dd _First, std.dd _Last, PB_VAR_IDX* _Dest, std.cz* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004) { return (PB_VAR_IDX*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
 
-    public static unsafe int* amd(std.bi _First, std.bi _Last, int* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003) { return (int*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
+    public static unsafe int* CopyRange(std.bi _First, std.bi _Last, int* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003) { return (int*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
 
-    public static unsafe PB_ENTRY_CONSTRAINT* amd(std.dc _First, std.dc _Last, PB_ENTRY_CONSTRAINT* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003) { return (PB_ENTRY_CONSTRAINT*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
+    public static unsafe PB_ENTRY_CONSTRAINT* CopyRange(std.dc _First, std.dc _Last, PB_ENTRY_CONSTRAINT* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003) { return (PB_ENTRY_CONSTRAINT*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
 
-    public static unsafe PB_VAR_IDX* amd(std.dd _First, std.dd _Last, PB_VAR_IDX* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003) { return (PB_VAR_IDX*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
+    public static unsafe PB_VAR_IDX* CopyRange(std.dd _First, std.dd _Last, PB_VAR_IDX* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003) { return (PB_VAR_IDX*)CopyRecords(*((int*)&_First), *((int*)&_Last), _Dest); }
 
     /// <summary>
     /// Sets the size of a vector of elementSize-byte records. The storage grows by half again, or
@@ -172,22 +172,22 @@ internal partial class Module
         *((int*)((int)self + 8)) = first + (int)(_Newsize * elementSize);
     }
 
-    public static unsafe void amz(std.p* self, uint _Newsize, int _Val) { uint size = IntVectorSize(self); ResizeStorage(self, _Newsize, 4u); if (size < _Newsize) IntVectorFill(self, IntVectorAt(self, size), _Newsize - size, &_Val); }
+    public static unsafe void IntVectorResize(std.p* self, uint _Newsize, int _Val) { uint size = IntVectorSize(self); ResizeStorage(self, _Newsize, 4u); if (size < _Newsize) IntVectorFill(self, IntVectorAt(self, size), _Newsize - size, &_Val); }
 
-    public static unsafe void bah(std.al* self, uint _Newsize, sbyte _Val) { uint size = CharVectorSize(self); ResizeStorage(self, _Newsize, 1u); if (size < _Newsize) CharVectorFill(self, CharVectorAt(self, size), _Newsize - size, &_Val); }
+    public static unsafe void CharVectorResize(std.al* self, uint _Newsize, sbyte _Val) { uint size = CharVectorSize(self); ResizeStorage(self, _Newsize, 1u); if (size < _Newsize) CharVectorFill(self, CharVectorAt(self, size), _Newsize - size, &_Val); }
 
-    public static unsafe void bad(std.aj* self, uint _Newsize, uint _Val) { uint size = UIntVectorSize(self); ResizeStorage(self, _Newsize, 4u); if (size < _Newsize) UIntVectorFill(self, UIntVectorAt(self, size), _Newsize - size, &_Val); }
+    public static unsafe void UIntVectorResize(std.aj* self, uint _Newsize, uint _Val) { uint size = UIntVectorSize(self); ResizeStorage(self, _Newsize, 4u); if (size < _Newsize) UIntVectorFill(self, UIntVectorAt(self, size), _Newsize - size, &_Val); }
 
-    public static unsafe void akb(std.an* self, uint _Newsize, bool _Val) { uint size = BoolVectorSize(self); ResizeStorage(self, _Newsize, 1u); if (size < _Newsize) BoolVectorFill(self, BoolVectorAt(self, size), _Newsize - size, &_Val); }
+    public static unsafe void BoolVectorResize(std.an* self, uint _Newsize, bool _Val) { uint size = BoolVectorSize(self); ResizeStorage(self, _Newsize, 1u); if (size < _Newsize) BoolVectorFill(self, BoolVectorAt(self, size), _Newsize - size, &_Val); }
 
     /// <summary>
     /// The inner vectors past a smaller size are freed first; new ones are empty.
     /// </summary>
-    public static unsafe void akc(std.ap* self, uint _Newsize) { uint size = IntVectorVectorSize(self); if (_Newsize < size) DestroyRange(IntVectorVectorAt(self, _Newsize), IntVectorVectorAt(self, size), (std.ca*)self, default(std._Nonscalar_ptr_iterator_tag)); ResizeStorage(self, _Newsize, 16u); }
+    public static unsafe void IntVectorVectorResize(std.ap* self, uint _Newsize) { uint size = IntVectorVectorSize(self); if (_Newsize < size) DestroyRange(IntVectorVectorAt(self, _Newsize), IntVectorVectorAt(self, size), (std.ca*)self, default(std._Nonscalar_ptr_iterator_tag)); ResizeStorage(self, _Newsize, 16u); }
 
-    public static unsafe void bat(std.ef* self, uint _Newsize) { uint size = VarIdxListSize(self); if (_Newsize < size) DestroyRange(VarIdxListAt(self, _Newsize), VarIdxListAt(self, size), (std.ct*)self, default(std._Nonscalar_ptr_iterator_tag)); ResizeStorage(self, _Newsize, 16u); }
+    public static unsafe void VarIdxListResize(std.ef* self, uint _Newsize) { uint size = VarIdxListSize(self); if (_Newsize < size) DestroyRange(VarIdxListAt(self, _Newsize), VarIdxListAt(self, size), (std.ct*)self, default(std._Nonscalar_ptr_iterator_tag)); ResizeStorage(self, _Newsize, 16u); }
 
-    public static unsafe void atj(std.dr* self, uint _Newsize) { uint size = ConstraintVectorSize(self); if (_Newsize < size) DestroyRange(ConstraintVectorAt(self, _Newsize), ConstraintVectorAt(self, size), (std.cv*)self, default(std._Nonscalar_ptr_iterator_tag)); ResizeStorage(self, _Newsize, 72u); }
+    public static unsafe void ConstraintVectorResize(std.dr* self, uint _Newsize) { uint size = ConstraintVectorSize(self); if (_Newsize < size) DestroyRange(ConstraintVectorAt(self, _Newsize), ConstraintVectorAt(self, size), (std.cv*)self, default(std._Nonscalar_ptr_iterator_tag)); ResizeStorage(self, _Newsize, 72u); }
 
     /// <summary>
     /// Assignment: self takes the size and the records of _Right.
@@ -201,25 +201,25 @@ internal partial class Module
         if (size != 0u) memmove((void*)(*((int*)((int)self + 4))), (void*)first, size * elementSize);
     }
 
-    public static unsafe std.p* alv(std.p* self, std.p* _Right) { AssignStorage(self, _Right, 4u); return self; }
+    public static unsafe std.p* IntVectorAssign(std.p* self, std.p* _Right) { AssignStorage(self, _Right, 4u); return self; }
 
-    public static unsafe std.cx* avf(std.cx* self, std.cx* _Right) { AssignStorage(self, _Right, 12u); return self; }
+    public static unsafe std.cx* EntryVectorAssign(std.cx* self, std.cx* _Right) { AssignStorage(self, _Right, 12u); return self; }
 
-    public static unsafe std.cu* bcs(std.cu* self, std.cu* _Right) { AssignStorage(self, _Right, 8u); return self; }
+    public static unsafe std.cu* VarIdxVectorAssign(std.cu* self, std.cu* _Right) { AssignStorage(self, _Right, 8u); return self; }
 
-    public static unsafe std.p* acq(std.p* self, std.p* _Right) { IntVectorInit(self); return alv(self, _Right); }
+    public static unsafe std.p* IntVectorInit(std.p* self, std.p* _Right) { IntVectorInit(self); return IntVectorAssign(self, _Right); }
 
-    public static unsafe std.cu* anw(std.cu* self, std.cu* _Right) { VarIdxVectorInit(self); return bcs(self, _Right); }
+    public static unsafe std.cu* VarIdxVectorInit(std.cu* self, std.cu* _Right) { VarIdxVectorInit(self); return VarIdxVectorAssign(self, _Right); }
 
     /// <summary>
     /// Copy constructor: the two vectors start empty, then ConstraintCopy fills every field.
     /// </summary>
-    public static unsafe PB_CONSTRAINT* ans(PB_CONSTRAINT* self, PB_CONSTRAINT* _Right) { IntVectorInit((std.p*)((int)self + 40)); EntryVectorInit((std.cx*)((int)self + 56)); return ConstraintCopy(self, _Right); }
+    public static unsafe PB_CONSTRAINT* ConstraintInit(PB_CONSTRAINT* self, PB_CONSTRAINT* _Right) { IntVectorInit((std.p*)((int)self + 40)); EntryVectorInit((std.cx*)((int)self + 56)); return ConstraintCopy(self, _Right); }
 
-    public static unsafe void atl(PB_CONSTRAINT* self) { IntVectorTidy((std.p*)((int)self + 40)); EntryVectorTidy((std.cx*)((int)self + 56)); }
+    public static unsafe void ConstraintRelease(PB_CONSTRAINT* self) { IntVectorTidy((std.p*)((int)self + 40)); EntryVectorTidy((std.cx*)((int)self + 56)); }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool axn(std.p* _Left, std.p* _Right)
+    public static unsafe bool IntVectorEquals(std.p* _Left, std.p* _Right)
     {
         uint size = IntVectorSize(_Left);
         if (size != IntVectorSize(_Right)) return false;

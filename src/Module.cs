@@ -540,10 +540,10 @@ internal partial class Module
     public static unsafe std.bc._Node** MapRoot(std.n* self) { return (std.bc._Node**)(*((int*)((int)self + 4)) + 4); }
 
     /// <summary>
-    /// The key is copied as a plain 4-byte value. The vector at +4 is built from _Val2 by acq.
+    /// The key is copied as a plain 4-byte value. The vector at +4 is built from _Val2 by IntVectorInit.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.at* MapPairInit(std.at* self, uint* _Val1, std.p* _Val2) { *((int*)self) = *((int*)_Val1); acq(((std.p*)((int)self + 4)), _Val2); return self; }
+    public static unsafe std.at* MapPairInit(std.at* self, uint* _Val1, std.p* _Val2) { *((int*)self) = *((int*)_Val1); IntVectorInit(((std.p*)((int)self + 4)), _Val2); return self; }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool MapConstIterEquals(std.n.const_iterator* self, std.n.const_iterator* _Right) { return *((int*)self) == *((int*)_Right); }
@@ -808,7 +808,7 @@ internal partial class Module
     public static unsafe std.bi* IntConstIterInit(std.bi* self, int* _Ptr) { *((int*)self) = ((int)_Ptr); return (self); }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.at* MapPairInit(std.at* self, std.at* _Right) { *((int*)self) = *((int*)_Right); acq(((std.p*)((int)self + 4)), ((std.p*)((int)_Right + 4))); return (self); }
+    public static unsafe std.at* MapPairInit(std.at* self, std.at* _Right) { *((int*)self) = *((int*)_Right); IntVectorInit(((std.p*)((int)self + 4)), ((std.p*)((int)_Right + 4))); return (self); }
 
     public static unsafe void MapDistance(std.n.iterator _First, std.n.iterator _Last, uint* _Off) { aif(_First, _Last, _Off, default(std.bidirectional_iterator_tag)); }
 
@@ -884,7 +884,7 @@ internal partial class Module
 
     public static unsafe void NumpunctInit(std.ag* self, std._Locinfo* __unnamed000) { }
 
-    public static unsafe uint* UninitializedCopy(std.g _First, std.g _Last, uint* _Dest, std.k* _Al) { return (aiu(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag))); }
+    public static unsafe uint* UninitializedCopy(std.g _First, std.g _Last, uint* _Dest, std.k* _Al) { return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag))); }
 
     public static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.g* __unnamed000, uint** __unnamed001) { return default(std._Nonscalar_ptr_iterator_tag); }
 
@@ -896,7 +896,7 @@ internal partial class Module
 
     public static unsafe void DestroyRange(int* _First, int* _Last, std.bb* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003) { }
 
-    public static unsafe int* UninitializedCopy(std.bi _First, std.bi _Last, int* _Dest, std.bb* _Al) { return (aiu(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag))); }
+    public static unsafe int* UninitializedCopy(std.bi _First, std.bi _Last, int* _Dest, std.bb* _Al) { return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag))); }
 
     public static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.ad* __unnamed000, std.ad* __unnamed001) { return default(std._Nonscalar_ptr_iterator_tag); }
 
@@ -1091,7 +1091,7 @@ internal partial class Module
     public static unsafe bool* Allocate(uint _Count, bool* __unnamed001) { return (((bool*)@new(_Count))); }
 
     /// <summary>
-    /// Assigns _Val to every element from _First up to _Last by alv. The caller's _First is
+    /// Assigns _Val to every element from _First up to _Last by IntVectorAssign. The caller's _First is
     /// advanced and equals _Last on return.
     /// </summary>
     public static unsafe void FillRange(std.ao* _First, std.ao* _Last, std.p* _Val)
@@ -1100,7 +1100,7 @@ internal partial class Module
       {
         do
         {
-          alv((std.p*)(*((int*)_First)), _Val);
+          IntVectorAssign((std.p*)(*((int*)_First)), _Val);
           *((int*)_First) = ((*((int*)_First)) + 16);
         } while (*((int*)_First) != *((int*)_Last));
       }
@@ -1163,9 +1163,9 @@ internal partial class Module
       {
         do
         {
-          // alv builds each destination from the source element. The slots must not already hold
+          // IntVectorAssign builds each destination from the source element. The slots must not already hold
           // vectors with buffers of their own.
-          alv(_Dest, (std.p*)(*((int*)_First)));
+          IntVectorAssign(_Dest, (std.p*)(*((int*)_First)));
           _Dest = (std.p*)((int)_Dest + 16);
           *((int*)_First) = *((int*)_First) + 16;
         } while (*((int*)_First) != *((int*)_Last));
@@ -1191,14 +1191,14 @@ internal partial class Module
           // written first and element 0 last.
           int source = *((int*)_Last);
           *((int*)_Dest) = ((*((int*)_Dest)) + -16);
-          alv((std.p*)(*((int*)_Dest)), (std.p*)source);
+          IntVectorAssign((std.p*)(*((int*)_Dest)), (std.p*)source);
         } while (*((int*)_First) != *((int*)_Last));
       }
       *((int*)self) = *((int*)_Dest);
       return self;
     }
 
-    public static unsafe int* CopyRange(std.bi _First, std.bi _Last, int* _Dest) { return amd(_First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag)); }
+    public static unsafe int* CopyRange(std.bi _First, std.bi _Last, int* _Dest) { return CopyRange(_First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag)); }
 
     public static unsafe std.h* UIntIterDecrement(std.h* self) { *((int*)self) = ((*((int*)self)) + -4); return (self); }
 
@@ -1219,7 +1219,7 @@ internal partial class Module
     public static unsafe void Destroy(bool* _Ptr) { }
 
     /// <summary>
-    /// Copy-constructs a vector in place at _Ptr by acq. A null _Ptr constructs nothing.
+    /// Copy-constructs a vector in place at _Ptr by IntVectorInit. A null _Ptr constructs nothing.
     /// </summary>
     public static unsafe void Construct(std.p* _Ptr, std.p* _Val)
     {
@@ -1229,13 +1229,13 @@ internal partial class Module
       {
         if (_Ptr != null)
         {
-          acq(_Ptr, _Val);
+          IntVectorInit(_Ptr, _Val);
         }
         constructed = true;
       }
       finally
       {
-        // If acq throws, the no-op placement delete is called, so the storage stays with the
+        // If IntVectorInit throws, the no-op placement delete is called, so the storage stays with the
         // caller.
         if (!constructed) delete(((void*)target), ((void*)_Ptr));
       }
@@ -1256,9 +1256,9 @@ internal partial class Module
     public static unsafe std.ap* PBConstLists(PBConst* self) { return (((std.ap*)((int)self + 128))); }
 
     /// <summary>
-    /// Passes 0 to amz as the fill value for the resize.
+    /// Passes 0 to IntVectorResize as the fill value for the resize.
     /// </summary>
-    public static unsafe void Resize(std.p* self, uint _Newsize) { amz(self, _Newsize, 0); }
+    public static unsafe void Resize(std.p* self, uint _Newsize) { IntVectorResize(self, _Newsize, 0); }
 
     public static unsafe int* IntVectorElement(std.p* self, uint _Off) { return (int*)((int)(_Off * 4u) + *((int*)((int)self + 4))); }
 
@@ -1395,13 +1395,13 @@ internal partial class Module
 
     public static unsafe PB_ENTRY_CONSTRAINT* Allocate(uint _Count, PB_ENTRY_CONSTRAINT* __unnamed001) { return ((PB_ENTRY_CONSTRAINT*)@new(_Count * 12u)); }
 
-    public static unsafe PB_ENTRY_CONSTRAINT* UninitializedCopy(std.dc _First, std.dc _Last, PB_ENTRY_CONSTRAINT* _Dest, std.db* _Al) { return (aiu(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag))); }
+    public static unsafe PB_ENTRY_CONSTRAINT* UninitializedCopy(std.dc _First, std.dc _Last, PB_ENTRY_CONSTRAINT* _Dest, std.db* _Al) { return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag))); }
 
     public static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(PB_ENTRY_CONSTRAINT** __unnamed000, PB_ENTRY_CONSTRAINT** __unnamed001) { return default(std._Nonscalar_ptr_iterator_tag); }
 
     public static unsafe void DestroyRange(PB_ENTRY_CONSTRAINT* _First, PB_ENTRY_CONSTRAINT* _Last, std.db* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003) { }
 
-    public static unsafe PB_VAR_IDX* UninitializedCopy(std.dd _First, std.dd _Last, PB_VAR_IDX* _Dest, std.cz* _Al) { return (aiu(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag))); }
+    public static unsafe PB_VAR_IDX* UninitializedCopy(std.dd _First, std.dd _Last, PB_VAR_IDX* _Dest, std.cz* _Al) { return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag))); }
 
     public static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(PB_VAR_IDX** __unnamed000, PB_VAR_IDX** __unnamed001) { return default(std._Nonscalar_ptr_iterator_tag); }
 
@@ -1574,11 +1574,11 @@ internal partial class Module
     public static unsafe std.cw* ConstraintIterInit(std.cw* self, PB_CONSTRAINT* _Ptr) { *((int*)self) = ((int)_Ptr); return self; }
 
     /// <summary>
-    /// The count at +32 is raised first and the new count is passed to atj for the array at +16, so
+    /// The count at +32 is raised first and the new count is passed to ConstraintVectorResize for the array at +16, so
     /// the two agree. That array's first-element pointer is the +20 field that the index loops
     /// read.
     /// </summary>
-    public static unsafe void PBConstAddConstraint(PBConst* self) { *((int*)((int)self + 32)) = *((int*)((int)self + 32)) + 1; int count = *((int*)((int)self + 32)); atj(((std.dr*)((int)self + 16)), (uint)(count)); }
+    public static unsafe void PBConstAddConstraint(PBConst* self) { *((int*)((int)self + 32)) = *((int*)((int)self + 32)) + 1; int count = *((int*)((int)self + 32)); ConstraintVectorResize(((std.dr*)((int)self + 16)), (uint)(count)); }
 
     public static unsafe void PBConstClearQueue(PBConst* self) { uint buffer = ((uint)(*((int*)((int)self + 112 + 4)))); if (buffer != 0u) delete((void*)buffer); *((int*)((int)self + 112 + 4)) = 0; *((int*)((int)self + 112 + 8)) = 0; *((int*)((int)self + 112 + 12)) = 0; }
 
@@ -2009,9 +2009,9 @@ internal partial class Module
 
     /// <summary>
     /// The plain fields from +0 to +37 are copied one by one. The int vector at +40 goes through
-    /// alv and the entry vector at +56 through avf.
+    /// IntVectorAssign and the entry vector at +56 through EntryVectorAssign.
     /// </summary>
-    public static unsafe PB_CONSTRAINT* ConstraintCopy(PB_CONSTRAINT* self, PB_CONSTRAINT* source) { *((int*)self) = *((int*)source); *((int*)((int)self + 4)) = *((int*)((int)source + 4)); *((int*)((int)self + 8)) = *((int*)((int)source + 8)); *((int*)((int)self + 12)) = *((int*)((int)source + 12)); *((int*)((int)self + 16)) = *((int*)((int)source + 16)); *(((byte*)((int)self + 20))) = *(((byte*)((int)source + 20))); *(((byte*)((int)self + 21))) = *(((byte*)((int)source + 21))); *(((sbyte*)((int)self + 22))) = *(((sbyte*)((int)source + 22))); *((int*)((int)self + 24)) = *((int*)((int)source + 24)); *((int*)((int)self + 28)) = *((int*)((int)source + 28)); *((int*)((int)self + 32)) = *((int*)((int)source + 32)); *(((sbyte*)((int)self + 36))) = *(((sbyte*)((int)source + 36))); *(((byte*)((int)self + 37))) = *(((byte*)((int)source + 37))); alv(((std.p*)((int)self + 40)), ((std.p*)((int)source + 40))); avf(((std.cx*)((int)self + 56)), ((std.cx*)((int)source + 56))); return (self); }
+    public static unsafe PB_CONSTRAINT* ConstraintCopy(PB_CONSTRAINT* self, PB_CONSTRAINT* source) { *((int*)self) = *((int*)source); *((int*)((int)self + 4)) = *((int*)((int)source + 4)); *((int*)((int)self + 8)) = *((int*)((int)source + 8)); *((int*)((int)self + 12)) = *((int*)((int)source + 12)); *((int*)((int)self + 16)) = *((int*)((int)source + 16)); *(((byte*)((int)self + 20))) = *(((byte*)((int)source + 20))); *(((byte*)((int)self + 21))) = *(((byte*)((int)source + 21))); *(((sbyte*)((int)self + 22))) = *(((sbyte*)((int)source + 22))); *((int*)((int)self + 24)) = *((int*)((int)source + 24)); *((int*)((int)self + 28)) = *((int*)((int)source + 28)); *((int*)((int)self + 32)) = *((int*)((int)source + 32)); *(((sbyte*)((int)self + 36))) = *(((sbyte*)((int)source + 36))); *(((byte*)((int)self + 37))) = *(((byte*)((int)source + 37))); IntVectorAssign(((std.p*)((int)self + 40)), ((std.p*)((int)source + 40))); EntryVectorAssign(((std.cx*)((int)self + 56)), ((std.cx*)((int)source + 56))); return (self); }
 
     public static unsafe std.eg* VarIdxIterIncrement(std.eg* self) { *((int*)self) = ((*((int*)self)) + 8); return self; }
 
@@ -2056,7 +2056,7 @@ internal partial class Module
     public static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(PB_CONSTRAINT** __unnamed000, PB_CONSTRAINT** __unnamed001) { return default(std._Nonscalar_ptr_iterator_tag); }
 
     /// <summary>
-    /// Runs atl on each record in order. Freeing the array itself is left to the caller.
+    /// Runs ConstraintRelease on each record in order. Freeing the array itself is left to the caller.
     /// </summary>
     public static unsafe void DestroyRange(PB_CONSTRAINT* _First, PB_CONSTRAINT* _Last, std.cv* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
@@ -2064,7 +2064,7 @@ internal partial class Module
       {
         do
         {
-          atl(_First);
+          ConstraintRelease(_First);
           _First = (PB_CONSTRAINT*)((int)_First + 72);
         } while ((int)_First != (int)_Last);
       }
@@ -2092,7 +2092,7 @@ internal partial class Module
       return self;
     }
 
-    public static unsafe PB_ENTRY_CONSTRAINT* CopyRange(std.dc _First, std.dc _Last, PB_ENTRY_CONSTRAINT* _Dest) { return amd(_First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag)); }
+    public static unsafe PB_ENTRY_CONSTRAINT* CopyRange(std.dc _First, std.dc _Last, PB_ENTRY_CONSTRAINT* _Dest) { return CopyRange(_First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag)); }
 
     public static unsafe std.ee* EntryIterDecrement(std.ee* self) { *((int*)self) = ((*((int*)self)) + -12); return self; }
 
@@ -2100,14 +2100,14 @@ internal partial class Module
 
     public static unsafe void ConstraintConstruct(std.cv* self, PB_CONSTRAINT* _Ptr, PB_CONSTRAINT* _Val) { Construct(_Ptr, _Val); }
 
-    public static unsafe void ConstraintDestroy(std.cv* self, PB_CONSTRAINT* _Ptr) { atl(_Ptr); }
+    public static unsafe void ConstraintDestroy(std.cv* self, PB_CONSTRAINT* _Ptr) { ConstraintRelease(_Ptr); }
 
     public static unsafe std.cw* ConstraintIterDecrement(std.cw* self) { *((int*)self) = ((*((int*)self)) + -72); return self; }
 
     public static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.eg* __unnamed000, PB_VAR_IDX** __unnamed001) { return default(std._Nonscalar_ptr_iterator_tag); }
 
     /// <summary>
-    /// Builds a constraint in place at _Ptr by ans, or nothing if _Ptr is null. The storage is
+    /// Builds a constraint in place at _Ptr by ConstraintInit, or nothing if _Ptr is null. The storage is
     /// never freed here.
     /// </summary>
     public static unsafe void Construct(PB_CONSTRAINT* _Ptr, PB_CONSTRAINT* _Val)
@@ -2118,7 +2118,7 @@ internal partial class Module
       {
         if (_Ptr != null)
         {
-          ans(_Ptr, _Val);
+          ConstraintInit(_Ptr, _Val);
         }
         constructed = true;
       }
@@ -2128,12 +2128,12 @@ internal partial class Module
       }
     }
 
-    public static unsafe void Destroy(PB_CONSTRAINT* _Ptr) { atl(_Ptr); }
+    public static unsafe void Destroy(PB_CONSTRAINT* _Ptr) { ConstraintRelease(_Ptr); }
 
     /// <summary>
-    /// atl always runs. The record memory is deleted only when bit 0 of flags is set.
+    /// ConstraintRelease always runs. The record memory is deleted only when bit 0 of flags is set.
     /// </summary>
-    public static unsafe void* ConstraintDelete(PB_CONSTRAINT* self, uint flags) { atl(self); if ((flags & 1u) != 0u) delete(((void*)self)); return (((void*)self)); }
+    public static unsafe void* ConstraintDelete(PB_CONSTRAINT* self, uint flags) { ConstraintRelease(self); if ((flags & 1u) != 0u) delete(((void*)self)); return (((void*)self)); }
 
     /// <summary>
     /// Compares addresses as unsigned, so order follows position in memory even above 0x80000000.
@@ -2215,7 +2215,7 @@ internal partial class Module
     public static unsafe std.ay* VarPolIterIncrement(std.ay* self) { *((int*)self) = ((*((int*)self)) + 16); return self; }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool AreEqual(std.p* _Left, std.p* _Right) { return axn(_Left, _Right); }
+    public static unsafe bool AreEqual(std.p* _Left, std.p* _Right) { return IntVectorEquals(_Left, _Right); }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool AreEqual(std.ek* _Left, std.ek* _Right) { return *((int*)_Left) == *((int*)_Right); }
@@ -2362,10 +2362,10 @@ internal partial class Module
       // Two slots per variable plus one, so 10 variables give 21 slots in each table.
       uint size = (uint)(VarNum * 2 + 1);
       // The tables at +0, +36 and +80 all get the same size, so one index is valid in all three.
-      bat(((std.ef*)self), size);
+      VarIdxListResize(((std.ef*)self), size);
       // The bool table is filled with false, and the int table at +80 gets 0 as its fill argument.
-      akb(((std.an*)((int)self + 36)), size, false);
-      amz(((std.p*)((int)self + 80)), size, 0);
+      BoolVectorResize(((std.an*)((int)self + 36)), size, false);
+      IntVectorResize(((std.p*)((int)self + 80)), size, 0);
       // The queue's buffer is freed, so the queue is left empty with no storage.
       uint queue = ((uint)(*((int*)((int)self + 112 + 4)))); if (queue != 0u) delete((void*)queue);
       *((int*)((int)self + 112 + 4)) = 0; *((int*)((int)self + 112 + 8)) = 0; *((int*)((int)self + 112 + 12)) = 0;
@@ -2421,24 +2421,24 @@ internal partial class Module
     public static unsafe void VarResize(VAR* self, int varnum)
     {
       // The int tables at +0 and +160 are filled with -1. The others get 0 or false.
-      amz(((std.p*)self), ((uint)varnum), -1);
-      bah(((std.al*)((int)self + 16)), ((uint)varnum), 0);
-      bah(((std.al*)((int)self + 32)), ((uint)varnum), 0);
-      bah(((std.al*)((int)self + 48)), ((uint)varnum), 0);
+      IntVectorResize(((std.p*)self), ((uint)varnum), -1);
+      CharVectorResize(((std.al*)((int)self + 16)), ((uint)varnum), 0);
+      CharVectorResize(((std.al*)((int)self + 32)), ((uint)varnum), 0);
+      CharVectorResize(((std.al*)((int)self + 48)), ((uint)varnum), 0);
       // The fill for +64 depends on InitDecTo0: 0 when it is set, 1 otherwise.
       if (InitDecTo0)
-        bah(((std.al*)((int)self + 64)), ((uint)varnum), 0);
+        CharVectorResize(((std.al*)((int)self + 64)), ((uint)varnum), 0);
       else
-        bah(((std.al*)((int)self + 64)), ((uint)varnum), 1);
-      akb(((std.an*)((int)self + 80)), ((uint)varnum), false);
-      bad(((std.aj*)((int)self + 96)), ((uint)varnum), 0u);
-      bad(((std.aj*)((int)self + 112)), ((uint)varnum), 0u);
-      bad(((std.aj*)((int)self + 128)), ((uint)varnum), 0u);
-      // The vectors of int vectors at +144, +176 and +192 are sized by akc, with no fill value.
-      akc(((std.ap*)((int)self + 144)), ((uint)varnum));
-      amz(((std.p*)((int)self + 160)), ((uint)varnum), -1);
-      akc(((std.ap*)((int)self + 176)), ((uint)varnum));
-      akc(((std.ap*)((int)self + 192)), ((uint)varnum));
+        CharVectorResize(((std.al*)((int)self + 64)), ((uint)varnum), 1);
+      BoolVectorResize(((std.an*)((int)self + 80)), ((uint)varnum), false);
+      UIntVectorResize(((std.aj*)((int)self + 96)), ((uint)varnum), 0u);
+      UIntVectorResize(((std.aj*)((int)self + 112)), ((uint)varnum), 0u);
+      UIntVectorResize(((std.aj*)((int)self + 128)), ((uint)varnum), 0u);
+      // The vectors of int vectors at +144, +176 and +192 are sized by IntVectorVectorResize, with no fill value.
+      IntVectorVectorResize(((std.ap*)((int)self + 144)), ((uint)varnum));
+      IntVectorResize(((std.p*)((int)self + 160)), ((uint)varnum), -1);
+      IntVectorVectorResize(((std.ap*)((int)self + 176)), ((uint)varnum));
+      IntVectorVectorResize(((std.ap*)((int)self + 192)), ((uint)varnum));
     }
 
     /// <summary>
@@ -2503,7 +2503,7 @@ internal partial class Module
     public static unsafe std.dr* ConstraintVectorInit(std.dr* self) { *((int*)((int)self + 4)) = 0; *((int*)((int)self + 8)) = 0; *((int*)((int)self + 12)) = 0; return self; }
 
     /// <summary>
-    /// atl runs on each record before the block is deleted. The vectors inside a record are only
+    /// ConstraintRelease runs on each record before the block is deleted. The vectors inside a record are only
     /// reachable through it.
     /// </summary>
     public static unsafe void ConstraintVectorTidy(std.dr* self)
@@ -2688,7 +2688,7 @@ internal partial class Module
     public static unsafe void DestroyRange(std.cu* _First, std.cu* _Last, std.ct* _Al) { DestroyRange(_First, _Last, _Al, default(std._Nonscalar_ptr_iterator_tag)); }
 
     /// <summary>
-    /// Assigns _Val to every element in the range by bcs. The caller's _First ends at _Last.
+    /// Assigns _Val to every element in the range by VarIdxVectorAssign. The caller's _First ends at _Last.
     /// </summary>
     public static unsafe void FillRange(std.cy* _First, std.cy* _Last, std.cu* _Val)
     {
@@ -2696,7 +2696,7 @@ internal partial class Module
       {
         do
         {
-          bcs((std.cu*)(*((int*)_First)), _Val);
+          VarIdxVectorAssign((std.cu*)(*((int*)_First)), _Val);
           *((int*)_First) = ((*((int*)_First)) + 16);
         } while (*((int*)_First) != *((int*)_Last));
       }
@@ -2725,7 +2725,7 @@ internal partial class Module
     public static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.cy* __unnamed000, std.cu** __unnamed001) { return default(std._Nonscalar_ptr_iterator_tag); }
 
     /// <summary>
-    /// Copy-constructs list elements into raw slots by bcs and returns the slot after the last one
+    /// Copy-constructs list elements into raw slots by VarIdxVectorAssign and returns the slot after the last one
     /// written.
     /// </summary>
     public static unsafe std.cu* CopyConstructRange(std.cy* _First, std.cy* _Last, std.cu* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
@@ -2734,7 +2734,7 @@ internal partial class Module
       {
         do
         {
-          bcs(_Dest, (std.cu*)(*((int*)_First)));
+          VarIdxVectorAssign(_Dest, (std.cu*)(*((int*)_First)));
           _Dest = (std.cu*)((int)_Dest + 16);
           *((int*)_First) = *((int*)_First) + 16;
         } while (*((int*)_First) != *((int*)_Last));
@@ -2776,14 +2776,14 @@ internal partial class Module
           *((int*)_Last) = ((*((int*)_Last)) + -16);
           int source = *((int*)_Last);
           *((int*)_Dest) = ((*((int*)_Dest)) + -16);
-          bcs((std.cu*)(*((int*)_Dest)), (std.cu*)source);
+          VarIdxVectorAssign((std.cu*)(*((int*)_Dest)), (std.cu*)source);
         } while (*((int*)_First) != *((int*)_Last));
       }
       *((int*)self) = *((int*)_Dest);
       return self;
     }
 
-    public static unsafe PB_VAR_IDX* CopyRange(std.dd _First, std.dd _Last, PB_VAR_IDX* _Dest) { return amd(_First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag)); }
+    public static unsafe PB_VAR_IDX* CopyRange(std.dd _First, std.dd _Last, PB_VAR_IDX* _Dest) { return CopyRange(_First, _Last, _Dest, default(std._Nonscalar_ptr_iterator_tag)); }
 
     public static unsafe void CharConstruct(std.ae* self, sbyte* _Ptr, sbyte* _Val) { if (_Ptr != null) *_Ptr = *_Val; }
 
@@ -2800,7 +2800,7 @@ internal partial class Module
     public static unsafe void Construct(sbyte* _Ptr, sbyte* _Val) { if (_Ptr != null) *_Ptr = *_Val; }
 
     /// <summary>
-    /// The same in-place construction for a VarIdx vector, by anw.
+    /// The same in-place construction for a VarIdx vector, by VarIdxVectorInit.
     /// </summary>
     public static unsafe void Construct(std.cu* _Ptr, std.cu* _Val)
     {
@@ -2810,7 +2810,7 @@ internal partial class Module
       {
         if (_Ptr != null)
         {
-          anw(_Ptr, _Val);
+          VarIdxVectorInit(_Ptr, _Val);
         }
         constructed = true;
       }

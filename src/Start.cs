@@ -174,7 +174,7 @@ internal partial class Module
     public static unsafe void DecideVDecide(PBConst* pb, VAR* var, Decide_V* decide, int level, int lit, bool flipped)
     {
         *((int*)((int)decide + 52)) = level;
-        akc((std.ap*)decide, (uint)level + 1u);
+        IntVectorVectorResize((std.ap*)decide, (uint)level + 1u);
         Resize((std.p*)((int)decide + 16), (uint)level + 1u);
         Resize((std.p*)((int)decide + 32), (uint)level + 1u);
         *IntVectorAt((std.p*)((int)decide + 16), (uint)level) = lit;
@@ -263,7 +263,7 @@ internal partial class Module
         VAR* var = (VAR*)@new(208u);
         VarResize(var, varNum + 1);
         Decide_V* decide = (Decide_V*)@new(60u);
-        akc((std.ap*)decide, 1u);
+        IntVectorVectorResize((std.ap*)decide, 1u);
         Deduce* deduce = (Deduce*)@new(104u);
         Diagnose* diagnose = (Diagnose*)@new(136u);
         std.p* model = IntVectorInit((std.p*)@new(16u));
@@ -278,7 +278,7 @@ internal partial class Module
                 int value = objective < 0 ? 0 : *((int*)((int)ConstraintVectorAt((std.dr*)((int)pb + 16), (uint)objective) + 8));
                 if (!found || (maximize ? best < value : value < best))
                 {
-                    alv(model, (std.p*)var);
+                    IntVectorAssign(model, (std.p*)var);
                     best = value;
                     if (0 <= objective) WriteEndLine(WriteInt(WriteText(cout, "o "), value - *((int*)((int)parser + 4))));
                 }

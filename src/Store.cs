@@ -67,7 +67,7 @@ internal partial class Module
             {
                 std.ap* lists = PBConstLists(self);
                 uint size = IntVectorVectorSize(lists);
-                akc(lists, size + 1u);
+                IntVectorVectorResize(lists, size + 1u);
                 for (uint i = 0u; i < count; i++)
                 {
                     int lit = *((int*)EntryVectorAt(entries, i));

@@ -150,7 +150,7 @@ public unsafe class StartTests
         VAR* var = (VAR*)Module.@new(208u);
         Module.VarResize(var, 4);
         Decide_V* decide = (Decide_V*)Module.@new(60u);
-        Module.akc((std.ap*)decide, 1u);
+        Module.IntVectorVectorResize((std.ap*)decide, 1u);
         Diagnose* diagnose = (Diagnose*)Module.@new(136u);
         Module.PBConstRefresh(pb, -1);
         Module.DecideVDecide(pb, var, decide, 1, 1, false);
