@@ -231,7 +231,7 @@ internal partial class Module
     /// Steps to the next node in order: the leftmost node of the right subtree, or else the first
     /// ancestor reached from a left child. The header (sentinel) stays where it is.
     /// </summary>
-    public static unsafe void afk(std.n.const_iterator* self)
+    public static unsafe void MapConstIterIncrement(std.n.const_iterator* self)
     {
         std.bc._Node* node = MapConstIterNode(self);
         if (*MapNodeIsNil(node) != 0) return;
@@ -252,7 +252,7 @@ internal partial class Module
     /// <summary>
     /// Steps to the previous node in order. From the header (end) it goes to the rightmost node.
     /// </summary>
-    public static unsafe void agx(std.n.const_iterator* self)
+    public static unsafe void MapConstIterDecrement(std.n.const_iterator* self)
     {
         std.bc._Node* node = MapConstIterNode(self);
         if (*MapNodeIsNil(node) != 0) node = *MapNodeRight(node);
@@ -274,7 +274,7 @@ internal partial class Module
     /// The first node whose key does not come before _Keyval in MapCompareGreater's order, or the
     /// header when there is none.
     /// </summary>
-    public static unsafe std.bc._Node* agv(std.n* self, uint* _Keyval)
+    public static unsafe std.bc._Node* MapLowerBoundNode(std.n* self, uint* _Keyval)
     {
         std.bc._Node* where = (std.bc._Node*)(*((int*)((int)self + 4)));
         std.bc._Node* node = *MapRoot(self);
@@ -289,20 +289,20 @@ internal partial class Module
     /// <summary>
     /// The node holding _Keyval, or the header when no node does.
     /// </summary>
-    public static unsafe std.bc._Node* agq(std.n* self, uint* _Keyval)
+    public static unsafe std.bc._Node* MapFindNode(std.n* self, uint* _Keyval)
     {
-        std.bc._Node* where = agv(self, _Keyval);
+        std.bc._Node* where = MapLowerBoundNode(self, _Keyval);
         std.bc._Node* header = (std.bc._Node*)(*((int*)((int)self + 4)));
         return where == header || MapCompareGreater((std.ar*)self, _Keyval, MapNodeKey(where)) ? header : where;
     }
 
-    public static unsafe void aif(std.n.iterator _First, std.n.iterator _Last, uint* _Off, std.bidirectional_iterator_tag __unnamed003) { while (*((int*)&_First) != *((int*)&_Last)) { afk((std.n.const_iterator*)&_First); *_Off = *_Off + 1u; } }
+    public static unsafe void MapDistance(std.n.iterator _First, std.n.iterator _Last, uint* _Off, std.bidirectional_iterator_tag __unnamed003) { while (*((int*)&_First) != *((int*)&_Last)) { MapConstIterIncrement((std.n.const_iterator*)&_First); *_Off = *_Off + 1u; } }
 
     /// <summary>
     /// Builds the numpunct facet in memory: reference count at +4, then NumpunctInit with the
     /// "C" locale's information.
     /// </summary>
-    public static unsafe std.ag* aib(void* memory, uint _Refs)
+    public static unsafe std.ag* NumpunctCreate(void* memory, uint _Refs)
     {
         std.ag* facet = (std.ag*)memory;
         *((int*)((int)facet + 4)) = (int)_Refs;

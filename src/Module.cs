@@ -553,7 +553,7 @@ internal partial class Module
 
     public static unsafe std.at* MapIterValue(std.n.iterator* self) { return (std.at*)(*((int*)self) + 12); }
 
-    public static unsafe std.n.iterator* MapIterIncrement(std.n.iterator* self) { afk(((std.n.const_iterator*)self)); return self; }
+    public static unsafe std.n.iterator* MapIterIncrement(std.n.iterator* self) { MapConstIterIncrement(((std.n.const_iterator*)self)); return self; }
 
     public static unsafe std.ay* VarPolVectorBegin(std.ax* self, std.ay* result) { *((int*)result) = *((int*)((int)self + 4)); return (result); }
 
@@ -632,9 +632,9 @@ internal partial class Module
 
     public static unsafe std.at* MapNodeValue(std.bc._Node* _Pnode) { return (((std.at*)((int)_Pnode + 12))); }
 
-    public static unsafe std.n.iterator* MapFind(std.n* self, std.n.iterator* result, uint* _Keyval) { *((int*)result) = (int)agq(self, _Keyval); return (result); }
+    public static unsafe std.n.iterator* MapFind(std.n* self, std.n.iterator* result, uint* _Keyval) { *((int*)result) = (int)MapFindNode(self, _Keyval); return (result); }
 
-    public static unsafe std.n.iterator* MapLowerBound(std.n* self, std.n.iterator* result, uint* _Keyval) { *((int*)result) = (int)agv(self, _Keyval); return (result); }
+    public static unsafe std.n.iterator* MapLowerBound(std.n* self, std.n.iterator* result, uint* _Keyval) { *((int*)result) = (int)MapLowerBoundNode(self, _Keyval); return (result); }
 
     public static unsafe uint* MapPairKey(std.at* _Val) { return (((uint*)_Val)); }
 
@@ -656,7 +656,7 @@ internal partial class Module
 
     public static unsafe std.bc._Node* MapConstIterNode(std.n.const_iterator* self) { return (std.bc._Node*)(*((int*)self)); }
 
-    public static unsafe std.n.iterator* MapIterDecrement(std.n.iterator* self) { agx(((std.n.const_iterator*)self)); return self; }
+    public static unsafe std.n.iterator* MapIterDecrement(std.n.iterator* self) { MapConstIterDecrement(((std.n.const_iterator*)self)); return self; }
 
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe std.aw* VarPolAllocatorInit(std.aw* self, std.aw* __unnamed000) { return self; }
@@ -810,7 +810,7 @@ internal partial class Module
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe std.at* MapPairInit(std.at* self, std.at* _Right) { *((int*)self) = *((int*)_Right); IntVectorInit(((std.p*)((int)self + 4)), ((std.p*)((int)_Right + 4))); return (self); }
 
-    public static unsafe void MapDistance(std.n.iterator _First, std.n.iterator _Last, uint* _Off) { aif(_First, _Last, _Off, default(std.bidirectional_iterator_tag)); }
+    public static unsafe void MapDistance(std.n.iterator _First, std.n.iterator _Last, uint* _Off) { MapDistance(_First, _Last, _Off, default(std.bidirectional_iterator_tag)); }
 
     public static unsafe uint* Allocate(uint _Count, uint* __unnamed001) { return (((uint*)@new(_Count << 2))); }
 
@@ -854,9 +854,9 @@ internal partial class Module
     {
       if (_Ppf != null && *((int*)_Ppf) == 0)
       {
-        // The facet gets 8 bytes, and aib constructs it in that memory.
+        // The facet gets 8 bytes, and NumpunctCreate constructs it in that memory.
         void* memory = @new(8u);
-        // constructed stays false only if aib throws. The finally block then frees the raw memory,
+        // constructed stays false only if NumpunctCreate throws. The finally block then frees the raw memory,
         // so a failed construction leaves no block behind.
         bool constructed = false;
         std.ag* facet;
@@ -865,7 +865,7 @@ internal partial class Module
           // A null allocation gives a null facet, which is stored in the slot as it is.
           if (memory != null)
           {
-            facet = aib(memory, 0u);
+            facet = NumpunctCreate(memory, 0u);
           }
           else
           {
