@@ -1595,29 +1595,29 @@ internal partial class Module
     public static unsafe PB_ENTRY_CONSTRAINT* EntryInit(PB_ENTRY_CONSTRAINT* self) { *((int*)self) = 0; *((int*)((int)self + 4)) = 0; *(((sbyte*)((int)self + 8))) = 0; return (self); }
 
     /// <summary>
-    /// Empties the queue, then runs asd on one constraint, or on every constraint in index order
+    /// Empties the queue, then runs PBConstRefreshConstraint on one constraint, or on every constraint in index order
     /// when PBid is -1.
     /// </summary>
     public static unsafe void PBConstRefresh(PBConst* self, int PBid)
     {
-      // The queue at +112 is emptied before any asd call, and its buffer is freed outright, so its
+      // The queue at +112 is emptied before any PBConstRefreshConstraint call, and its buffer is freed outright, so its
       // capacity is 0 afterwards as well.
       uint buffer = ((uint)(*((int*)((int)self + 112 + 4)))); if (buffer != 0u) delete((void*)buffer); *((int*)((int)self + 112 + 4)) = 0; *((int*)((int)self + 112 + 8)) = 0; *((int*)((int)self + 112 + 12)) = 0;
       if (PBid == -1)
       {
         int index = 0;
         // The loop bound is the count at +32, read again after each step, so constraints go in
-        // index order from 0 to count-1 even if asd changes the count.
+        // index order from 0 to count-1 even if PBConstRefreshConstraint changes the count.
         if (0 < *((int*)((int)self + 32)))
         {
           int* constraints = (int*)((int)self + 20); int* current = ((int*)((int)self + 52)); int offset = 0;
           do
           {
             // The array base at +20 is read again on every pass instead of being kept in a local,
-            // so the loop still finds the records if asd moves the array.
+            // so the loop still finds the records if PBConstRefreshConstraint moves the array.
             int constraint = offset + *constraints;
             *current = constraint;
-            asd(self, (PB_CONSTRAINT*)constraint);
+            PBConstRefreshConstraint(self, (PB_CONSTRAINT*)constraint);
             // Each step advances by 72 bytes, the size of one constraint record.
             index = index + 1; offset = offset + 72;
           } while (index < *((int*)((int)self + 32)));
@@ -1629,11 +1629,11 @@ internal partial class Module
         // left pointing at the chosen record.
         int constraint = (*((int*)((int)self + 20))) + (PBid * 72);
         *((int*)((int)self + 52)) = constraint;
-        asd(self, (PB_CONSTRAINT*)constraint);
+        PBConstRefreshConstraint(self, (PB_CONSTRAINT*)constraint);
       }
     }
 
-    public static unsafe int PBConstStatus(PBConst* self) { return (asi(self)); }
+    public static unsafe int PBConstStatus(PBConst* self) { return (PBConstUnsatisfiedCount(self)); }
 
     /// <summary>
     /// Applies the one-step move to a single constraint, or to every constraint when PBid is -1.
@@ -1778,13 +1778,13 @@ internal partial class Module
           int* constraints = (int*)((int)self + 20); int* current = ((int*)((int)self + 52)); int offset = 0;
           do
           {
-            // +52 is set to each record before asl runs on it. After the loop it holds the last
+            // +52 is set to each record before PBConstCheckConstraint runs on it. After the loop it holds the last
             // record.
             int constraint = offset + *constraints;
             *current = constraint;
-            // asl still runs on every constraint after the status has reached 0, so the later
+            // PBConstCheckConstraint still runs on every constraint after the status has reached 0, so the later
             // constraints are checked all the same.
-            sbyte result = asl(self, (PB_CONSTRAINT*)constraint, dontFillConflict);
+            sbyte result = PBConstCheckConstraint(self, (PB_CONSTRAINT*)constraint, dontFillConflict);
             // The fold ranks 0 over 2 over 1 over 3. Once 0 is seen it stays. 2 replaces 1, and 1
             // only replaces 3. Results 1, 2, 1 give 2. Results 1, 0, 2 give 0.
             if (status != 0)
@@ -1802,8 +1802,8 @@ internal partial class Module
         // The index is not checked. PBid must be at least 0 and below the count at +32.
         int selected = (*((int*)((int)self + 20))) + (PBid * 72);
         *((int*)((int)self + 52)) = selected;
-        // A single check returns asl's result as it is, with no folding.
-        status = asl(self, (PB_CONSTRAINT*)selected, dontFillConflict);
+        // A single check returns PBConstCheckConstraint's result as it is, with no folding.
+        status = PBConstCheckConstraint(self, (PB_CONSTRAINT*)selected, dontFillConflict);
       }
       return status;
     }

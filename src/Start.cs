@@ -125,14 +125,14 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Runs asd on each constraint in the occurrence lists of lit and of its negation.
+    /// Runs PBConstRefreshConstraint on each constraint in the occurrence lists of lit and of its negation.
     /// </summary>
     static unsafe void PBConstUpdate(PBConst* pb, int lit)
     {
         for (int sign = -1; sign <= 1; sign = sign + 2)
         {
             std.cu* occurrences = VarIdxListAt((std.ef*)pb, (uint)(sign * lit + PBConstVarNum(pb)));
-            for (uint i = 0u; i < VarIdxVectorSize(occurrences); i++) asd(pb, ConstraintVectorAt((std.dr*)((int)pb + 16), (uint)(*((int*)VarIdxVectorAt(occurrences, i)))));
+            for (uint i = 0u; i < VarIdxVectorSize(occurrences); i++) PBConstRefreshConstraint(pb, ConstraintVectorAt((std.dr*)((int)pb + 16), (uint)(*((int*)VarIdxVectorAt(occurrences, i)))));
         }
     }
 

@@ -15,7 +15,7 @@ internal partial class Module
     /// Recomputes the sums of one constraint: +8 the coefficients of its true literals, +12 those
     /// of its literals that are not false.
     /// </summary>
-    public static unsafe void asd(PBConst* self, PB_CONSTRAINT* pbconstraint)
+    public static unsafe void PBConstRefreshConstraint(PBConst* self, PB_CONSTRAINT* pbconstraint)
     {
         std.cx* entries = (std.cx*)((int)pbconstraint + 56);
         int trueSum = 0, openSum = 0;
@@ -54,7 +54,7 @@ internal partial class Module
     /// goal must be true, for &lt;= each open entry whose coefficient plus +8 is above the goal must be
     /// false. 3: satisfied whatever the open literals become. 1: none of these.
     /// </summary>
-    public static unsafe sbyte asl(PBConst* self, PB_CONSTRAINT* pbconstraint, bool dontFillConflict)
+    public static unsafe sbyte PBConstCheckConstraint(PBConst* self, PB_CONSTRAINT* pbconstraint, bool dontFillConflict)
     {
         int goal = *((int*)((int)pbconstraint + 4)), trueSum = *((int*)((int)pbconstraint + 8)), openSum = *((int*)((int)pbconstraint + 12));
         bool atLeast = *((byte*)((int)pbconstraint + 20)) != 0, atMost = *((byte*)((int)pbconstraint + 21)) != 0;
@@ -93,7 +93,7 @@ internal partial class Module
     /// The number of constraints that are not yet satisfied whatever their open literals become;
     /// 0 when every one holds.
     /// </summary>
-    public static unsafe int asi(PBConst* self)
+    public static unsafe int PBConstUnsatisfiedCount(PBConst* self)
     {
         int count = 0;
         for (uint i = 0u; i < ConstraintVectorSize((std.dr*)((int)self + 16)); i++) if (!PBConstSatisfied(ConstraintVectorAt((std.dr*)((int)self + 16), i))) count = count + 1;
