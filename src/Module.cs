@@ -2397,9 +2397,9 @@ internal partial class Module
 
     public static unsafe double DeduceValueC(Deduce* self) { return (*((double*)((int)self + 96))); }
 
-    public static unsafe int DiagnoseCountA(Diagnose* self) { return (*((int*)((int)self + 108))); }
+    public static unsafe int DiagnoseConflicts(Diagnose* self) { return (*((int*)((int)self + 108))); }
 
-    public static unsafe int DiagnoseCountB(Diagnose* self) { return (*((int*)((int)self + 112))); }
+    public static unsafe int DiagnoseLevelsJumped(Diagnose* self) { return (*((int*)((int)self + 112))); }
 
     public static unsafe int DiagnoseCountC(Diagnose* self) { return (*((int*)((int)self + 116))); }
 

@@ -306,7 +306,7 @@ internal partial class Module
         }
         WriteEndLine(WriteText(WriteDouble(WriteText(cout, "c time "), TimerMeasure(timer, 2)), " s"));
         WriteEndLine(WriteDouble(WriteText(cout, "c steps "), DeduceSteps(deduce)));
-        WriteEndLine(WriteInt(WriteText(WriteInt(WriteText(cout, "c conflicts "), DiagnoseCountA(diagnose)), ", levels jumped back "), DiagnoseCountB(diagnose)));
+        WriteEndLine(WriteInt(WriteText(WriteInt(WriteText(cout, "c conflicts "), DiagnoseConflicts(diagnose)), ", levels jumped back "), DiagnoseLevelsJumped(diagnose)));
         return 0;
     }
 }

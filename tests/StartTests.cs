@@ -160,7 +160,7 @@ public unsafe class StartTests
         Assert.True(Module.DiagnoseConflict(diagnose, pb, var, decide));
         Assert.Equal(2, Module.DecideVLevel(decide));
         Assert.Equal(new[] { 1, 0, -1 }, new[] { 1u, 2u, 3u }.Select(v => *Module.IntVectorAt((std.p*)var, v)));
-        Assert.Equal(1, Module.DiagnoseCountB(diagnose));
+        Assert.Equal(1, Module.DiagnoseLevelsJumped(diagnose));
         Assert.Equal(0u, Module.IntVectorVectorSize(Module.PBConstLists(pb)));
     }
 }
