@@ -87,17 +87,18 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct _Timevec { }
 
     /// <summary>
-    /// An output stream as the ios helpers read it: state +4, precision +12, width +20, stream
+    /// An output stream as the ios helpers read it: state +4, precision +16, width +20, stream
     /// buffer +40, tie +44, fill +48.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 52)]
     internal struct f
     {
-        /// <summary>The sentry's ok byte is at +0 (as SentryBaseOk reads it), the stream buffer at +4.</summary>
+        /// <summary>The sentry's ok byte is at +4, as SentryOk reads it.</summary>
         [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct sentry { }
     }
     [StructLayout(LayoutKind.Sequential, Size = 52)] internal struct ios_base { }
     [StructLayout(LayoutKind.Sequential, Size = 52)] internal struct ah { }
+    /// <summary>The sentry base: ok byte at +0 (SentryBaseOk), stream buffer at +4 (SentryBaseInit).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct af { }
     /// <summary>A stream buffer: its mutex at +4.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ai { }
