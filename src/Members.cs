@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 internal partial class Module
 {
@@ -218,7 +219,7 @@ internal partial class Module
 
     public static unsafe void ConstraintRelease(PB_CONSTRAINT* self) { IntVectorTidy((std.p*)((int)self + 40)); EntryVectorTidy((std.cx*)((int)self + 56)); }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool IntVectorEquals(std.p* _Left, std.p* _Right)
     {
         uint size = IntVectorSize(_Left);
